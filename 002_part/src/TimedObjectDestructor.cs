@@ -18,7 +18,7 @@ public virtual void DestroyNow (){
 		// Detaching first lets the children outlive this object.
 		transform.DetachChildren();
 	}
-	DestroyObject(gameObject);
+	Destroy(gameObject);
 }
 
 
