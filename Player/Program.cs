@@ -57,7 +57,7 @@ public static class Host
 			switch (w[0]) {
 			case "pref":
 				int number;
-				string value = rest.Substring(w[1].Length).Trim();
+				string value = string.Join(" ", w, 2, w.Length - 2);
 				if (int.TryParse(value, out number)) PlayerPrefs.SetInt(w[1], number);
 				else PlayerPrefs.SetString(w[1], value);
 				break;
@@ -81,7 +81,7 @@ public static class Host
 				(GameObject.Find(w[1]) ?? new GameObject(w[1])).AddComponent(Component(w[2]));
 				break;
 			case "set":
-				Engine.SetField(Object(w[1]).GetComponent(Component(w[2])), w[3], line.Substring(line.IndexOf(w[3], line.IndexOf(w[2]) + w[2].Length) + w[3].Length).Trim());
+				Engine.SetField(Object(w[1]).GetComponent(Component(w[2])), w[3], string.Join(" ", w, 4, w.Length - 4));
 				break;
 			case "move":
 				Object(w[1]).transform.position = new Vector3(Number(w[2]), Number(w[3]), Number(w[4]));
@@ -154,11 +154,20 @@ public static class Host
 		Swipe(() => { Vector2 p = screen(); return new Vector2(p.x - 60, p.y); }, () => { Vector2 p = screen(); return new Vector2(p.x + 60, p.y); });
 	}
 
+	// Each object: name, tag, world and screen position, then how it is turned, the tile its
+	// texture shows and the components it has, where there are any.
 	static void Show ()
 	{
 		foreach (GameObject o in Engine.Objects) {
 			Vector3 screen = Camera.main.WorldToScreenPoint(o.transform.position);
-			Console.WriteLine("  {0}  [{1}]  world {2}  screen ({3:F0}, {4:F0})", o.name, o.tag, o.transform.position, screen.x, screen.y);
+			StringBuilder line = new StringBuilder(string.Format("  {0}  [{1}]  world {2}  screen ({3:F0}, {4:F0})", o.name, o.tag, o.transform.position, screen.x, screen.y));
+			Vector3 turned = o.transform.eulerAngles;
+			if (turned.magnitude > 0.05f) line.Append("  turned " + turned);
+			Renderer renderer = o.GetComponent<Renderer>();
+			if (renderer && (renderer.material.mainTextureOffset.x != 0 || renderer.material.mainTextureOffset.y != 0)) line.Append("  tile " + renderer.material.mainTextureOffset);
+			foreach (Component c in Engine.Components(o))
+				if (!(c is Transform)) line.Append("  " + c.GetType().Name);
+			Console.WriteLine(line);
 		}
 	}
 

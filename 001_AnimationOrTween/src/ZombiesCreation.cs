@@ -1037,10 +1037,7 @@ public class ZombiesCreation : MonoBehaviour
                                             }
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
-                                                // Zombies9 to Zombies12 reuse slots 14 and 15 in
-                                                // this sweep, whereas single slices use each type's
-                                                // own pair.
-                                                game2 = Instantiate(zombies_slices[ger + 13], arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(-90, -100), col.transform.rotation.y, col.transform.rotation.z)) as GameObject;
+                                                game2 = Instantiate(zombies_slices[ger + 15], arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(-90, -100), col.transform.rotation.y, col.transform.rotation.z)) as GameObject;
                                             }
                                             UnityEngine.Object.Destroy(arrGameObj8[arrLength8 - 1]);
                                             arrLength8--;
@@ -1085,7 +1082,7 @@ public class ZombiesCreation : MonoBehaviour
                                             }
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
-                                                game2 = Instantiate(zombies_slices[ger + 13], arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(-90, -100), col.transform.rotation.y, col.transform.rotation.z)) as GameObject;
+                                                game2 = Instantiate(zombies_slices[ger + 17], arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(-90, -100), col.transform.rotation.y, col.transform.rotation.z)) as GameObject;
                                             }
                                             UnityEngine.Object.Destroy(arrGameObj9[arrLength9 - 1]);
                                             arrLength9--;
@@ -1133,7 +1130,7 @@ public class ZombiesCreation : MonoBehaviour
 
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
-                                                game2 = Instantiate(zombies_slices[ger + 13], arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(-90, -100), col.transform.rotation.y, col.transform.rotation.z)) as GameObject;
+                                                game2 = Instantiate(zombies_slices[ger + 19], arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(-90, -100), col.transform.rotation.y, col.transform.rotation.z)) as GameObject;
                                             }
                                             UnityEngine.Object.Destroy(arrGameObj11[arrLength10 - 1]);
                                             arrLength10--;
@@ -1178,7 +1175,7 @@ public class ZombiesCreation : MonoBehaviour
                                             }
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
-                                                game2 = Instantiate(zombies_slices[ger + 13], arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(-90, -100), col.transform.rotation.y, col.transform.rotation.z)) as GameObject;
+                                                game2 = Instantiate(zombies_slices[ger + 21], arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(-90, -100), col.transform.rotation.y, col.transform.rotation.z)) as GameObject;
                                             }
                                             UnityEngine.Object.Destroy(arrGameObj12[arrLength11 - 1]);
                                             arrLength11--;
@@ -2564,7 +2561,7 @@ public class ZombiesCreation : MonoBehaviour
             {
                 CancelInvoke("slowMotionFun");
                 GameObject.Find("GameManger").GetComponent<AudioSource>().clip = null;
-                Destroy(GameObject.Find("GameManger").GetComponent<AudioSource>());
+                DestroyImmediate(GameObject.Find("GameManger").GetComponent<AudioSource>());
                 GameObject.Find("GameManger").AddComponent<AudioSource>();
                 if (str_gameMode == "ClassicMode")
                 {

@@ -152,9 +152,9 @@ if(PlayerPrefs.GetString("gameMode")!="ClassicMode")
 					PlayerPrefs.SetInt("zombiesFall" , DestroyObject.missingZombies);
 					
 					// The check uses == rather than >=, so only the third miss sends
-					// Destroyzombies. A fourth or later miss does not send it again.
+					// DestroyAll. A fourth or later miss does not send it again.
 					if(DestroyObject.missingZombies==3)
-					GameObject.Find("GameManger").SendMessage("Destroyzombies");
+					GameObject.Find("GameManger").SendMessage("DestroyAll");
 
 						}
 						

@@ -19,6 +19,7 @@ namespace UnityEngine
 		public static readonly List<string> Log = new List<string>();
 
 		public static IEnumerable<GameObject> Objects { get { return objects.ToArray(); } }
+		public static IEnumerable<Component> Components (GameObject o) { return o.components.ToArray(); }
 
 		public static void Reset ()
 		{
