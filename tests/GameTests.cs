@@ -43,6 +43,15 @@ public class GameTests : System.IDisposable
 		return seen.Count;
 	}
 
+	// Thrown, then sliced on its way up.
+	static GameObject ThrowAndSlice (string prefab, string tag)
+	{
+		GameObject thrown = Throw(prefab);
+		Engine.Step();
+		Host.Run("slice " + tag);
+		return thrown;
+	}
+
 	static bool Showing (string text) { return GUI.drawn.Exists(d => d.text == text); }
 
 	static int Named (string name)
@@ -63,9 +72,7 @@ public class GameTests : System.IDisposable
 	public void SlowMotionHalvesTimeThenRestoresItWithTheModesMusic ()
 	{
 		GameObject manager = Round("Arcade");
-		Throw("zombiesObjects/Skull");
-		Engine.Step();
-		Host.Run("slice slowMotion");
+		ThrowAndSlice("zombiesObjects/Skull", "slowMotion");
 		Assert.Equal(0.5f, Time.timeScale);
 		Assert.True(Showing("Slow Motion"));
 		Assert.Equal("slomotion", manager.GetComponent<AudioSource>().clip.name);
@@ -245,9 +252,7 @@ public class GameTests : System.IDisposable
 	public void ClassicSliceScoresOneAndTheZombieFadesAway ()
 	{
 		Round("Classic");
-		GameObject lady = Throw("zombiesObjects/Zombies_lady1");
-		Engine.Step();
-		Host.Run("slice zombileLady");
+		GameObject lady = ThrowAndSlice("zombiesObjects/Zombies_lady1", "zombileLady");
 		Assert.Equal(1, ZombiesCreation.Score);
 		Assert.Null(lady.GetComponent<CapsuleCollider>());
 		Material skin = lady.transform.FindChild("anim").Find("part").renderer.material;
@@ -262,9 +267,7 @@ public class GameTests : System.IDisposable
 	public void ArcadeSliceScoresThrowsTwoPartsAndTheChosenGore ()
 	{
 		Round("Arcade", "BloodAndGore_1 1", "BloodAndGore_2 1", "BloodAndGore_3 1");
-		GameObject green = Throw("zombiesObjects/zombie_green1");
-		Engine.Step();
-		Host.Run("slice zombileGreen1");
+		GameObject green = ThrowAndSlice("zombiesObjects/zombie_green1", "zombileGreen1");
 		Assert.Equal(1, ZombiesCreation.Score);
 		Assert.False(green);
 		foreach (string made in new[] { "part_green1(Clone)", "part_green2(Clone)", "bloodGore(Clone)", "Bone_Particle(Clone)", "Intestine_Obj(Clone)" })
@@ -275,9 +278,7 @@ public class GameTests : System.IDisposable
 	public void ArcadeSliceWithoutGorePrefsMakesNoGore ()
 	{
 		Round("Arcade");
-		Throw("zombiesObjects/Z2_Animation");
-		Engine.Step();
-		Host.Run("slice Zombies2");
+		ThrowAndSlice("zombiesObjects/Z2_Animation", "Zombies2");
 		Assert.Equal(1, ZombiesCreation.Score);
 		Assert.Equal(1, Named("Z2_Body1(Clone)"));
 		foreach (string gore in new[] { "bloodGore(Clone)", "bloodGore1(Clone)", "Bone_Particle(Clone)", "Intestine_Obj(Clone)" })
@@ -290,9 +291,7 @@ public class GameTests : System.IDisposable
 		Round("Arcade");
 		for (int hit = 1; hit <= 5; hit++) {
 			Assert.Null(GameObject.FindWithTag("Comb"));
-			Throw("zombiesObjects/zombie4");
-			Engine.Step();
-			Host.Run("slice zombies4");
+			ThrowAndSlice("zombiesObjects/zombie4", "zombies4");
 			Assert.Equal(hit, ZombiesCreation.Score);
 		}
 		GameObject badge = GameObject.FindWithTag("Comb");
@@ -316,9 +315,7 @@ public class GameTests : System.IDisposable
 		Round("Arcade");
 		for (int hit = 1; hit <= 4; hit++) LeftHit();
 		Assert.Equal(4, ZombiesCreation.Score);
-		Throw("zombiesObjects/Multiplyer2x");
-		Engine.Step();
-		Host.Run("slice multplyer2X");
+		ThrowAndSlice("zombiesObjects/Multiplyer2x", "multplyer2X");
 		for (int hit = 1; hit <= 4; hit++) LeftHit();
 		Assert.Null(GameObject.FindWithTag("Comb"));
 		LeftHit();
@@ -330,22 +327,16 @@ public class GameTests : System.IDisposable
 	public void TheDoublerShowsTwoTimesAndDoublesScoresForFifteenTicks ()
 	{
 		Round("Arcade");
-		Throw("zombiesObjects/Multiplyer2x");
-		Engine.Step();
-		Host.Run("slice multplyer2X");
+		ThrowAndSlice("zombiesObjects/Multiplyer2x", "multplyer2X");
 		Assert.True(Showing("2x"));
 		Assert.Empty(Tagged("multplyer2X"));
-		Throw("zombiesObjects/Zombies3");
-		Engine.Step();
-		Host.Run("slice Zombies3");
+		ThrowAndSlice("zombiesObjects/Zombies3", "Zombies3");
 		Assert.Equal(2, ZombiesCreation.Score);
 		Engine.Run(14.5f);
 		Assert.True(ZombiesCreation.multply);
 		Engine.Run(1);
 		Assert.False(Showing("2x"));
-		Throw("zombiesObjects/Zombies7");
-		Engine.Step();
-		Host.Run("slice Zombies7");
+		ThrowAndSlice("zombiesObjects/Zombies7", "Zombies7");
 		Assert.Equal(3, ZombiesCreation.Score);
 	}
 
@@ -354,9 +345,7 @@ public class GameTests : System.IDisposable
 	{
 		Round("Classic");
 		GameObject sprite = GameObject.Find("gameOver"), camera = GameObject.Find("Camera2");
-		Throw("bomb");
-		Engine.Step();
-		Host.Run("slice bomb");
+		ThrowAndSlice("bomb", "bomb");
 		Assert.True(camera.GetComponent<CameraMotion>().shake);
 		Engine.Run(0.2f);
 		Assert.NotEqual(Vector3.zero, camera.transform.position);
@@ -376,9 +365,7 @@ public class GameTests : System.IDisposable
 	{
 		Round("Arcade");
 		ZombiesCreation.Score = 5;
-		Throw("bomb");
-		Engine.Step();
-		Host.Run("slice bomb");
+		ThrowAndSlice("bomb", "bomb");
 		Assert.Equal(-5, ZombiesCreation.Score);
 		Assert.Equal(1, Named("text(Clone)"));
 		Assert.True(Showing("Score: -5"));
@@ -389,16 +376,12 @@ public class GameTests : System.IDisposable
 	{
 		Round("Arcade", "bombPacksCount 2");
 		ZombiesCreation.Score = 5;
-		Throw("bomb");
-		Engine.Step();
-		Host.Run("slice bomb");
+		ThrowAndSlice("bomb", "bomb");
 		Assert.Equal(5, ZombiesCreation.Score);
 		Assert.Equal(1, PlayerPrefs.GetInt("bombPacksCount"));
 		Assert.Equal(0, Named("text(Clone)"));
 		ZombiesCreation.Score = 0;
-		Throw("bomb");
-		Engine.Step();
-		Host.Run("slice bomb");
+		ThrowAndSlice("bomb", "bomb");
 		Assert.Equal(0, ZombiesCreation.Score);
 		Assert.Equal(1, PlayerPrefs.GetInt("bombPacksCount"));
 	}
@@ -410,9 +393,7 @@ public class GameTests : System.IDisposable
 		float x = -7;
 		foreach (string z in new[] { "Zombies_lady1", "Zombies_lady1", "zombie_green1", "Zombies9", "Zombies10", "Zombies11", "Zombies12" })
 			Throw("zombiesObjects/" + z, x += 2, 5);
-		Throw("zombiesObjects/Potion");
-		Engine.Step();
-		Host.Run("slice sliceAll");
+		ThrowAndSlice("zombiesObjects/Potion", "sliceAll");
 		Assert.Empty(Tagged(Zombies));
 		Assert.Equal(6, ZombiesCreation.Score);
 		Assert.Equal(1, PlayerPrefs.GetInt("sliceAllCount"));
@@ -432,9 +413,7 @@ public class GameTests : System.IDisposable
 		foreach (string z in new[] { "Zombies_lady1", "Zombies_lady1", "zombie_green1", "Z2_Animation" })
 			hit.Add(Throw("zombiesObjects/" + z, hit.Count * 3 - 5, 5));
 		GameObject other = Throw("zombiesObjects/Zombies7", 6, 5);
-		Throw("zombiesObjects/Potion");
-		Engine.Step();
-		Host.Run("slice sliceAll");
+		ThrowAndSlice("zombiesObjects/Potion", "sliceAll");
 		Assert.Equal(2 * 2 + 1 + 1, ZombiesCreation.Score);
 		foreach (GameObject z in hit) {
 			Assert.Equal("Untagged", z.tag);
@@ -450,9 +429,7 @@ public class GameTests : System.IDisposable
 	{
 		Round("Arcade");
 		Engine.Run(0.5f);
-		Throw("Clock1");
-		Engine.Step();
-		Host.Run("slice timer1");
+		ThrowAndSlice("Clock1", "timer1");
 		Assert.Equal(61, ZombiesCreation.time);
 	}
 
