@@ -94,7 +94,6 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject () : this("New Game Object") { }
 		public GameObject (string name) : this(name, true) { }
 		// A prefab is built outside the scene.
 		internal GameObject (string name, bool inScene)
