@@ -14,6 +14,7 @@ namespace UnityEngine
 		internal static readonly List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
 		static HashSet<long> touching = new HashSet<long>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 		public static int frameCount;
 		// Every line logged since the last Reset.
 		public static readonly List<string> Log = new List<string>();
@@ -215,9 +216,11 @@ namespace UnityEngine
 		// A component type by its simple name, from the engine or the game.
 		public static Type FindType (string name)
 		{
+			Type found;
+			if (types.TryGetValue(name, out found)) return found;
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
 				foreach (Type t in a.GetTypes())
-					if (t.Name == name && typeof(Component).IsAssignableFrom(t)) return t;
+					if (t.Name == name && typeof(Component).IsAssignableFrom(t)) return types[name] = t;
 			return null;
 		}
 
