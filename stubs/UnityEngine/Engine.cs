@@ -56,19 +56,16 @@ namespace UnityEngine
 			frameCount++;
 			Time.deltaTime = Time.timeScale / 60f;
 			Time.time += Time.deltaTime;
-			foreach (MonoBehaviour b in Behaviours())
+			foreach (MonoBehaviour b in All<MonoBehaviour>())
 				if (!b.started && b.isEnabled && !b.destroyed) {
 					b.started = true;
 					Call(b, "Start");
 				}
 			Each("FixedUpdate");
-			foreach (GameObject o in objects.ToArray()) {
-				Rigidbody body = o.GetComponent<Rigidbody>();
-				if (body) body.Move();
-			}
+			foreach (Rigidbody body in All<Rigidbody>()) body.Move();
 			Triggers();
 			Each("Update");
-			foreach (MonoBehaviour b in Behaviours()) b.RunDue();
+			foreach (MonoBehaviour b in All<MonoBehaviour>()) b.RunDue();
 			Each("LateUpdate");
 			Visibility();
 			GUI.BeginPass();
@@ -79,22 +76,13 @@ namespace UnityEngine
 			foreach (KeyValuePair<Object, float> d in due) DestroyNow(d.Key);
 		}
 
-		static List<MonoBehaviour> Behaviours ()
-		{
-			List<MonoBehaviour> list = new List<MonoBehaviour>();
-			foreach (GameObject o in objects.ToArray())
-				foreach (Component c in o.components.ToArray())
-					if (c is MonoBehaviour) list.Add((MonoBehaviour)c);
-			return list;
-		}
-
 		static void Each (string message)
 		{
-			foreach (MonoBehaviour b in Behaviours())
+			foreach (MonoBehaviour b in All<MonoBehaviour>())
 				if (b.started && b.isEnabled && !b.destroyed) Call(b, message);
 		}
 
-		static List<T> All<T> () where T : Component
+		internal static List<T> All<T> () where T : Component
 		{
 			List<T> list = new List<T>();
 			foreach (GameObject o in objects.ToArray())

@@ -1,7 +1,6 @@
 // Stand-in for Unity's physics, done plainly: bodies with velocity and gravity, forces, sphere
 // colliders (CapsuleCollider's radius), ray casts and overlap tests. No real physics engine.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -109,11 +108,7 @@ namespace UnityEngine
 	{
 		public static Collider[] OverlapSphere (Vector3 position, float radius)
 		{
-			List<Collider> found = new List<Collider>();
-			foreach (GameObject o in Engine.Objects)
-				foreach (Component c in o.components)
-					if (c is Collider && !c.destroyed && ((Collider)c).Overlaps(position, radius)) found.Add((Collider)c);
-			return found.ToArray();
+			return Engine.All<Collider>().FindAll(c => c.Overlaps(position, radius)).ToArray();
 		}
 	}
 }
