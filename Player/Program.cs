@@ -81,7 +81,9 @@ public static class Host
 				(GameObject.Find(w[1]) ?? new GameObject(w[1])).AddComponent(Component(w[2]));
 				break;
 			case "set":
-				Engine.SetField(Object(w[1]).GetComponent(Component(w[2])), w[3], string.Join(" ", w, 4, w.Length - 4));
+				Component target = Object(w[1]).GetComponent(Component(w[2]));
+				if (!target) throw new ArgumentException(w[1] + " has no " + w[2]);
+				Engine.SetField(target, w[3], string.Join(" ", w, 4, w.Length - 4));
 				break;
 			case "move":
 				Object(w[1]).transform.position = new Vector3(Number(w[2]), Number(w[3]), Number(w[4]));
@@ -90,7 +92,7 @@ public static class Host
 				Console.WriteLine("unknown command: " + w[0]);
 				break;
 			}
-		} catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException) {
+		} catch (Exception e) {
 			Console.WriteLine("cannot run '" + line + "': " + e.Message);
 		}
 		PrintScreen();

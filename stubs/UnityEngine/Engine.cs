@@ -218,6 +218,7 @@ namespace UnityEngine
 		{
 			FieldInfo f = target.GetType().GetField(field);
 			PropertyInfo p = f == null ? target.GetType().GetProperty(field) : null;
+			if (f == null && p == null) throw new ArgumentException(target.GetType().Name + " has no field " + field);
 			Type type = f != null ? f.FieldType : p.PropertyType;
 			object value;
 			if (type == typeof(GameObject)) value = GameObject.Find(text);
