@@ -116,10 +116,13 @@ namespace UnityEngine
 			if (body && body.gameObject != self.gameObject) Message(body.gameObject, "OnTriggerEnter", other);
 		}
 
-		static void Message (GameObject o, string message, params object[] args)
+		// Calls the method on every behaviour of the object; false when none has it.
+		internal static bool Message (GameObject o, string message, params object[] args)
 		{
+			bool received = false;
 			foreach (Component c in o.components.ToArray())
-				if (c is MonoBehaviour) Call((MonoBehaviour)c, message, args);
+				if (c is MonoBehaviour && Call((MonoBehaviour)c, message, args)) received = true;
+			return received;
 		}
 
 		static void Visibility ()

@@ -129,10 +129,7 @@ namespace UnityEngine
 
 		public void SendMessage (string methodName)
 		{
-			bool received = false;
-			foreach (Component c in components.ToArray())
-				if (c is MonoBehaviour && Engine.Call((MonoBehaviour)c, methodName)) received = true;
-			if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver!");
+			if (!Engine.Message(this, methodName)) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
