@@ -24,7 +24,7 @@ public static class Host
 	{
 		GameObject camera = new GameObject("Camera");
 		camera.tag = "MainCamera";
-		camera.AddComponent<Camera>();
+		camera.AddComponent<Camera>().orthographicSize = 7.5f;
 		camera.transform.position = new Vector3(0, 0, -10);
 		GameObject camera2 = new GameObject("Camera2");
 		camera2.tag = "cameraSecond";
@@ -87,6 +87,12 @@ public static class Host
 				break;
 			case "move":
 				Object(w[1]).transform.position = new Vector3(Number(w[2]), Number(w[3]), Number(w[4]));
+				break;
+			case "axis":
+				Input.axes[w[1]] = Number(w[2]);
+				break;
+			case "send":
+				Object(w[1]).SendMessage(w[2]);
 				break;
 			default:
 				Console.WriteLine("unknown command: " + w[0]);

@@ -13,12 +13,13 @@ public class GameTests : System.IDisposable
 
 	static readonly string[] NoTips = { "bomb_popup 2", "bomb_popup_arcade 2", "clock_popup 2", "potion_popup 2", "spider_popup 2" };
 
-	// A round started from the menu with a minute on the clock and the tips already seen.
+	// A round started from the menu with the tips already seen and no zombie type thrown but
+	// those the prefs turn on.
 	static GameObject Round (string button, params string[] prefs)
 	{
 		World.Game();
-		Host.Run("pref butTime 60");
 		foreach (string pref in NoTips) Host.Run("pref " + pref);
+		for (int i = 1; i <= 12; i++) Host.Run("pref zombies" + i + " 0");
 		foreach (string pref in prefs) Host.Run("pref " + pref);
 		Host.Run("click " + button);
 		return GameObject.Find("GameManger");
@@ -87,11 +88,28 @@ public class GameTests : System.IDisposable
 	}
 
 	[Fact]
-	public void ArcadeStartsARoundFromThePrefs ()
+	public void AFirstStartPlaysAClassicRoundWithEveryTypeAndNothingBought ()
 	{
 		World.Game();
+		Host.Run("click Classic");
+		Assert.True(Spawned(4) > 0);
+		Assert.True(Showing("Quit"));
+		Assert.Equal(60, ZombiesCreation.time);
+		Assert.Equal(12, GameObject.Find("GameManger").GetComponent<ZombiesCreation>().list.Count);
+		Assert.False(PlayerPrefs.HasKey("sliceAllCount") || PlayerPrefs.HasKey("bombPacksCount"));
+	}
+
+	// Prefs kept from before the game starts are not overwritten by the first-start settings.
+	[Fact]
+	public void ArcadeStartsARoundFromThePrefs ()
+	{
+		World.Reset();
+		PlayerPrefs.SetInt("butTime", 45);
+		for (int i = 1; i <= 12; i++) PlayerPrefs.SetInt("zombies" + i, i == 3 || i == 9 ? 1 : 0);
+		Host.BuildScene();
+		Engine.Step();
 		ZombiesCreation.Score = 7;
-		foreach (string pref in new[] { "butTime 45", "zombies3 1", "zombies9 1", "soundEnable 0", "bomb_popup_arcade 2" }) Host.Run("pref " + pref);
+		foreach (string pref in new[] { "soundEnable 0", "bomb_popup_arcade 2" }) Host.Run("pref " + pref);
 		Host.Run("click Arcade");
 		Assert.True(Showing("Score: 0") && Showing("Time: 45") && Showing("Quit"));
 		Assert.Equal(0f, AudioListener.volume);
@@ -231,15 +249,46 @@ public class GameTests : System.IDisposable
 		Assert.False(bomb);
 	}
 
+	// The arrow keys push along x through "Vertical"; "Horizontal" goes to z, which is dropped.
+	[Fact]
+	public void AHeldAxisPushesThrownPiecesAlongXUntilReleased ()
+	{
+		Round("Arcade");
+		GameObject piece = Throw("zombiesObjects/part_green1", 0, 5);
+		Engine.Step();
+		float before = piece.rigidbody.velocity.x;
+		Host.Run("axis Horizontal 1");
+		Engine.Run(0.5f);
+		Assert.Equal(before, piece.rigidbody.velocity.x);
+		Host.Run("axis Vertical 1");
+		Engine.Run(0.5f);
+		Assert.InRange(piece.rigidbody.velocity.x - before, 4.9f, 5.1f);
+		Host.Run("axis Vertical 0");
+		before = piece.rigidbody.velocity.x;
+		Engine.Run(0.5f);
+		Assert.Equal(before, piece.rigidbody.velocity.x);
+	}
+
+	[Fact]
+	public void StartOnePushesTheBodiesWithinItsRadiusAway ()
+	{
+		World.Game();
+		foreach (string line in new[] { "add Blast DestroyObject", "set Blast DestroyObject enabled false", "add Near Rigidbody", "add Near CapsuleCollider", "move Near 2 0 0", "add Far Rigidbody", "add Far CapsuleCollider", "move Far 6 0 0", "send Blast Start1" })
+			Host.Run(line);
+		Engine.Step();
+		Assert.Equal(1f, GameObject.Find("Near").rigidbody.velocity.x, 3);
+		Assert.Equal(0f, GameObject.Find("Far").rigidbody.velocity.x);
+	}
+
 	[Fact]
 	public void TheBladeFollowsTheSwipeAndScoresOnlyWhileMoving ()
 	{
 		Round("Arcade");
 		Host.Run("swipe 100 100 300 200");
 		GameObject blade = GameObject.Find("GameObject");
-		World.Near(new Vector3(1.875f, 1.25f, 0), blade.transform.position);
+		World.Near(new Vector3(2.8125f, 1.875f, 0), blade.transform.position);
 		Assert.Equal("Right", ObjectMove.swipe);
-		Throw("zombiesObjects/zombie_green1", 1.875f, 1.25f);
+		Throw("zombiesObjects/zombie_green1", 2.8125f, 1.875f);
 		Engine.Run(0.2f);
 		Assert.Equal(0, ZombiesCreation.Score);
 		Host.Run("slice zombileGreen1");
@@ -469,7 +518,6 @@ public class GameTests : System.IDisposable
 	public void TheBombTipPausesPlayOnceUntilOk ()
 	{
 		World.Game();
-		Host.Run("pref butTime 60");
 		Host.Run("click Arcade");
 		Engine.Run(5);
 		Assert.True(Showing("OK"));

@@ -7,6 +7,19 @@ public class MainMenu : MonoBehaviour {
 	public static bool backDead;
 	public string SCREEN_NAME = "mainMenu";
 
+	// The settings a round reads and nothing else writes, where they are not set yet: a minute on
+	// the clock and every zombie type thrown.
+	void Start () {
+		if (!PlayerPrefs.HasKey("butTime")) {
+			PlayerPrefs.SetInt("butTime", 60);
+		}
+		for (int i = 1; i <= 12; i++) {
+			if (!PlayerPrefs.HasKey("zombies" + i)) {
+				PlayerPrefs.SetInt("zombies" + i, 1);
+			}
+		}
+	}
+
 	void Update () {
 		if (SCREEN_NAME == "game" && ZombiesCreation.str_gameMode == "gameOver") {
 			SCREEN_NAME = "gameOver";

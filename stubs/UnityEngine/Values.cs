@@ -192,6 +192,7 @@ namespace UnityEngine
 	{
 		internal static Dictionary<string, object> values = new Dictionary<string, object>();
 		static T Get<T> (string key, T unset) { object v; return values.TryGetValue(key, out v) && v is T ? (T)v : unset; }
+		public static bool HasKey (string key) { return values.ContainsKey(key); }
 		public static int GetInt (string key) { return Get(key, 0); }
 		public static float GetFloat (string key) { return Get(key, 0f); }
 		public static string GetString (string key) { return Get(key, ""); }
