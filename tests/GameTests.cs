@@ -413,11 +413,11 @@ public class GameTests : System.IDisposable
 	public void ArcadeBombCostsTenPointsAndShowsTheText ()
 	{
 		Round("Arcade");
-		ZombiesCreation.Score = 5;
+		ZombiesCreation.Score = 15;
 		ThrowAndSlice("bomb", "bomb");
-		Assert.Equal(-5, ZombiesCreation.Score);
+		Assert.Equal(5, ZombiesCreation.Score);
 		Assert.Equal(1, Named("text(Clone)"));
-		Assert.True(Showing("Score: -5"));
+		Assert.True(Showing("Score: 5"));
 	}
 
 	[Fact]
@@ -444,7 +444,7 @@ public class GameTests : System.IDisposable
 			Throw("zombiesObjects/" + z, x += 2, 5);
 		ThrowAndSlice("zombiesObjects/Potion", "sliceAll");
 		Assert.Empty(Tagged(Zombies));
-		Assert.Equal(6, ZombiesCreation.Score);
+		Assert.Equal(7, ZombiesCreation.Score);
 		Assert.Equal(1, PlayerPrefs.GetInt("sliceAllCount"));
 		Assert.Equal(0, PlayerPrefs.GetInt("sliceAllPortion"));
 		foreach (string n in new[] { "9", "10", "11", "12" }) {

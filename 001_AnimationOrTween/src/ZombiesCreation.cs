@@ -302,9 +302,9 @@ public class ZombiesCreation : MonoBehaviour
                         megaPack1 = 0;
                         combo = 0;
                         // The 5th hit in a chain shows "3x" and resets the chain. The inner > 2
-                        // and > 3 tests always hold when the value is 5. The "4x" branch at 6 can
-                        // only be reached when a "Comb" was still on screen at 5 and so the chain
-                        // was not reset.
+                        // and > 3 tests always hold when the value is 5. The "4x" branch at 6 or
+                        // more can only be reached when a "Comb" was still on screen at 5 and so
+                        // the chain was not reset.
                         if (megaPack == 5)
                         {
                             if (megaPack > 2)
@@ -323,7 +323,7 @@ public class ZombiesCreation : MonoBehaviour
                                 }
                             }
                         }
-                        if (megaPack == 6)
+                        if (megaPack >= 6)
                         {
                             if (GameObject.FindGameObjectWithTag("Comb") == null)
                             {
@@ -361,7 +361,7 @@ public class ZombiesCreation : MonoBehaviour
                                 }
                             }
                         }
-                        if (megaPack1 == 6)
+                        if (megaPack1 >= 6)
                         {
                             if (GameObject.FindGameObjectWithTag("Comb") == null)
                             {
@@ -623,11 +623,8 @@ public class ZombiesCreation : MonoBehaviour
                                         foreach (UnityEngine.Object gameObj in arrGameObj)
                                         {
 
-                                            // On the first pass the inner loop destroys every lady
-                                            // from the end of the array and brings arrLength to 0,
-                                            // so the later passes do nothing. The whole group of
-                                            // ladies scores 1 (or 2 with the doubler), however
-                                            // many there are.
+                                            // Each pass scores 1 (or 2 with the doubler) and the
+                                            // inner loop destroys one lady from the end of the array.
                                             if (arrLength > 0)
                                             {
                                                 if (multply == true)
@@ -641,7 +638,7 @@ public class ZombiesCreation : MonoBehaviour
                                                 GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                                 // arrLength counts down here, so each pass works on
                                                 // the last lady not yet handled.
-                                                for (int i1 = arrLength; i1 > 0; i1--)
+                                                for (int i1 = 1; i1 > 0; i1--)
                                                 {
                                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
@@ -677,8 +674,8 @@ public class ZombiesCreation : MonoBehaviour
 
                                             }
                                         }
-                                        // From this tag on, each pass handles one object from the
-                                        // end of the array, so each zombie scores 1 (or 2).
+                                        // As with the ladies, each pass handles one object from
+                                        // the end of the array, so each zombie scores 1 (or 2).
                                         GameObject[] arrGameObj1 = GameObject.FindGameObjectsWithTag("zombileGreen1");
                                         int arrLength1 = arrGameObj1.Length;
                                         foreach (UnityEngine.Object gameObj in arrGameObj1)
@@ -1215,15 +1212,14 @@ public class ZombiesCreation : MonoBehaviour
                                     break;
 
                                 case "bomb":
-                                    // Without bomb packs a bomb costs 10 points. A positive score
-                                    // can go negative this way, for example 4 becomes -6. A score
-                                    // of 0 or less is clamped to 0, and no pack is spent in that
-                                    // case.
+                                    // Without bomb packs a bomb costs 10 points, down to no less
+                                    // than 0. At a score of 0 or less no pack is spent.
+                                    int bombPacks = PlayerPrefs.GetInt("bombPacksCount");
                                     if (Score > 0)
                                     {
                                         if (PlayerPrefs.GetInt("bombPacksCount") < 1)
                                         {
-                                            Score = Score - 10;
+                                            Score = Mathf.Max(Score - 10, 0);
                                         }
                                         else
                                         {
@@ -1235,9 +1231,9 @@ public class ZombiesCreation : MonoBehaviour
                                         Score = 0;
                                     }
                                     PlayerPrefs.SetInt("updateScore", Score);
-                                    // This reads the pack count after the decrement above, so
-                                    // spending the last pack still shows the penalty text.
-                                    if (PlayerPrefs.GetInt("bombPacksCount") < 1)
+                                    // The pack count from before the bomb, so spending the last
+                                    // pack shows no penalty text.
+                                    if (bombPacks < 1)
                                     {
                                         GameObject obj = Instantiate(Resources.Load("zombiesObjects/text") as GameObject, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                     }
@@ -1344,9 +1340,14 @@ public class ZombiesCreation : MonoBehaviour
                                     break;
                                 case "zombileLady":
                                     {
-                                        // A single lady slice in arcade mode always scores 1. The
-                                        // doubler is ignored here.
-                                        Score++;
+                                        if (multply == true)
+                                        {
+                                            Score = Score + 2;
+                                        }
+                                        else
+                                        {
+                                            Score = Score + 1;
+                                        }
                                         spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         PlayerPrefs.SetInt("updateScore", Score);
                                         for (int ger = 1; ger <= 2; ger++)

@@ -141,6 +141,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static float Abs (float f) { return Math.Abs(f); }
+		public static int Max (int a, int b) { return Math.Max(a, b); }
 		public static float Clamp01 (float f) { return f < 0 ? 0 : f > 1 ? 1 : f; }
 		public static float Lerp (float a, float b, float t) { return a + (b - a) * Clamp01(t); }
 		public static float Repeat (float t, float length) { return t - (float)Math.Floor(t / length) * length; }
