@@ -49,11 +49,11 @@ public virtual void  Start (){
     // -5 to 4 and y from 12 to 16.
     if(gameObject.tag!="dntDestroy" && gameObject.tag!="body" && gameObject.tag!="legs"){
     			   		  
-    ((Rigidbody)gameObject.GetComponent(typeof(Rigidbody))).AddForce((new Vector3(((float)(UnityEngine.Random.Range(-5, 5))),((float)(UnityEngine.Random.Range(12, 17))),0)), ForceMode.Impulse);
+    rigidbody.AddForce(new Vector3(UnityEngine.Random.Range(-5, 5),UnityEngine.Random.Range(12, 17),0), ForceMode.Impulse);
 	
-	rigidbody.AddForceAtPosition(new Vector3((float)(UnityEngine.Random.Range(2, 6)),5,0), new Vector3(5,6,0));
+	rigidbody.AddForceAtPosition(new Vector3(UnityEngine.Random.Range(2, 6),5,0), new Vector3(5,6,0));
 
-    gameObject.rigidbody.constantForce.relativeTorque = new Vector3((float)(UnityEngine.Random.Range(-3, 3)),0,(float)(UnityEngine.Random.Range(-1,2)));
+    gameObject.rigidbody.constantForce.relativeTorque = new Vector3(UnityEngine.Random.Range(-3, 3),0,UnityEngine.Random.Range(-1,2));
     
     // Objects left of x = -2 get only the rightward push, and objects right of x = 2 get only the
     // leftward push. Between -2 and 2 both pushes apply and partly cancel.
@@ -81,7 +81,7 @@ public virtual void  Start (){
     if(gameObject.tag =="legs")
     gameObject.rigidbody.AddRelativeForce (Vector3.left *  100);
 
-    gameObject.rigidbody.constantForce.relativeTorque = new Vector3((float)(UnityEngine.Random.Range(-5, 5)),(float)(UnityEngine.Random.Range(-1,1)),(float)(UnityEngine.Random.Range(-5,5)));
+    gameObject.rigidbody.constantForce.relativeTorque = new Vector3(UnityEngine.Random.Range(-5, 5),UnityEngine.Random.Range(-1,1),UnityEngine.Random.Range(-5,5));
 	}
 	
 }
@@ -94,13 +94,13 @@ public virtual void  Start (){
     }
     public virtual IEnumerator forceImpuse (){
     yield return new WaitForSeconds(1.0f);
-    ((Rigidbody)gameObject.GetComponent(typeof(Rigidbody))).useGravity = true;
+    rigidbody.useGravity = true;
     
 
     }
     public virtual IEnumerator forceImpuse1 (){
     yield return new WaitForSeconds(0.2f);
-    ((Rigidbody)gameObject.GetComponent(typeof(Rigidbody))).useGravity = true;
+    rigidbody.useGravity = true;
     }
     
     
@@ -232,7 +232,7 @@ void FadeBool(){
 		 Color color = gameObject.transform.FindChild("anim").transform.Find("part").renderer.material.color;
 		 color.a = a;
 		 gameObject.transform.FindChild("anim").transform.Find("part").renderer.material.color = color;
-		 Destroy( (ConstantForce)gameObject.GetComponent(typeof(ConstantForce)));
+		 Destroy(constantForce);
 		 yield return null;
 		 StartCoroutine(Destroy());
 		}

@@ -1,9 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Runtime.ConstrainedExecution;
-using System;
-using System.Collections.Generic;
-using System.Linq;
 
 public class ZombiesCreation : MonoBehaviour
 {
@@ -109,7 +105,7 @@ public class ZombiesCreation : MonoBehaviour
                 // The blade's movement script is turned off so that slices cannot land while the
                 // popup is up.
                 bladeObject.GetComponent<ObjectMove>().enabled = false;
-                GameObject obj = Instantiate(Resources.Load("bombPopupObj") as GameObject, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+                Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
                 PlayerPrefs.SetInt("bomb_popup_arcade", 2);
                 Time.timeScale = 0.0f;
             }
@@ -119,7 +115,7 @@ public class ZombiesCreation : MonoBehaviour
             if (PlayerPrefs.GetInt("bomb_popup") < 2)
             {
                 bladeObject.GetComponent<ObjectMove>().enabled = false;
-                GameObject obj = Instantiate(Resources.Load("bombPopupObj") as GameObject, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+                Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
                 PlayerPrefs.SetInt("bomb_popup", 2);
                 Time.timeScale = 0.0f;
             }
@@ -131,7 +127,7 @@ public class ZombiesCreation : MonoBehaviour
         if (PlayerPrefs.GetInt("clock_popup") < 2)
         {
             bladeObject.GetComponent<ObjectMove>().enabled = false;
-            GameObject obj = Instantiate(Resources.Load("bombPopupObj") as GameObject, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+            Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
             PlayerPrefs.SetInt("clock_popup", 2);
             Time.timeScale = 0.0f;
         }
@@ -142,7 +138,7 @@ public class ZombiesCreation : MonoBehaviour
         if (PlayerPrefs.GetInt("potion_popup") < 2)
         {
             bladeObject.GetComponent<ObjectMove>().enabled = false;
-            GameObject obj = Instantiate(Resources.Load("bombPopupObj") as GameObject, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+            Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
             PlayerPrefs.SetInt("potion_popup", 2);
 
             Time.timeScale = 0.0f;
@@ -158,7 +154,7 @@ public class ZombiesCreation : MonoBehaviour
             if (PlayerPrefs.GetInt("spider_popup") < 2)
             {
                 bladeObject.GetComponent<ObjectMove>().enabled = false;
-                GameObject obj = Instantiate(Resources.Load("bombPopupObj") as GameObject, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+                Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
                 PlayerPrefs.SetInt("spider_popup", 2);
                 Time.timeScale = 0.0f;
             }
@@ -169,7 +165,7 @@ public class ZombiesCreation : MonoBehaviour
             if (PlayerPrefs.GetInt("spider_popup_Arcade") < 2)
             {
                 bladeObject.GetComponent<ObjectMove>().enabled = false;
-                GameObject obj = Instantiate(Resources.Load("bombPopupObj") as GameObject, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+                Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
                 PlayerPrefs.SetInt("spider_popup_Arcade", 2);
                 Time.timeScale = 0.0f;
             }
@@ -387,7 +383,7 @@ public class ZombiesCreation : MonoBehaviour
                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                     // The splash goes at z = -5 with a random roll so that it draws in front and
                     // no two look alike.
-                    splsh = UnityEngine.Object.Instantiate(splashRedObj, new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y, -5f), Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                    splsh = UnityEngine.Object.Instantiate(splashRedObj, new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y, -5f), Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/5") as Texture2D);
 
                     // A second pickup while the doubler is active adds another repeating multipl2X
@@ -424,7 +420,7 @@ public class ZombiesCreation : MonoBehaviour
                         }
                         if (col.gameObject.tag == "sliceAll")
                         {
-                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(0, 0, 1), Quaternion.identity) as GameObject;
+                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(0, 0, 1), Quaternion.identity) as GameObject;
                             obj.transform.parent = GameObject.Find("Camera").transform;
                             obj.transform.localPosition = new Vector3(0, 0, 1);
                             UnityEngine.Object.Destroy(col.gameObject);
@@ -459,7 +455,7 @@ public class ZombiesCreation : MonoBehaviour
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                                     // Removing the collider stops the fading body from being
                                     // sliced again.
-                                    UnityEngine.Object.Destroy((Collider)arrGameObj[j].transform.GetComponent<CapsuleCollider>());
+                                    UnityEngine.Object.Destroy(arrGameObj[j].transform.GetComponent<CapsuleCollider>());
                                 }
                             }
                             GameObject[] arrGameObj1 = GameObject.FindGameObjectsWithTag("zombileGreen1");
@@ -484,7 +480,7 @@ public class ZombiesCreation : MonoBehaviour
                                     arrGameObj1[j].SendMessage("FadeIn");
                                     arrGameObj1[j].tag = "Untagged";
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    UnityEngine.Object.Destroy((Collider)arrGameObj1[j].transform.GetComponent<CapsuleCollider>());
+                                    UnityEngine.Object.Destroy(arrGameObj1[j].transform.GetComponent<CapsuleCollider>());
                                 }
                             }
                             GameObject[] arrGameObj2 = GameObject.FindGameObjectsWithTag("Zombies2");
@@ -507,7 +503,7 @@ public class ZombiesCreation : MonoBehaviour
                                     arrGameObj2[j].SendMessage("FadeIn");
                                     arrGameObj2[j].tag = "Untagged";
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    UnityEngine.Object.Destroy((Collider)arrGameObj2[j].transform.GetComponent<CapsuleCollider>());
+                                    UnityEngine.Object.Destroy(arrGameObj2[j].transform.GetComponent<CapsuleCollider>());
                                 }
                             }
 
@@ -520,7 +516,7 @@ public class ZombiesCreation : MonoBehaviour
                             Destroy(col.gameObject);
                             GameObject.Find("GameManger").GetComponent<AudioSource>().clip = null;
                             GameObject.Find("GameManger").GetComponent<AudioSource>().clip = (Resources.Load("Zombie sounds/slomotion") as AudioClip);
-                            GameObject.Find("GameManger").GetComponent<AudioSource>().audio.Play();
+                            GameObject.Find("GameManger").GetComponent<AudioSource>().Play();
                             Time.timeScale = 0.5f;
                             InvokeRepeating("slowMotionFun", 0.1f, 1);
                         }
@@ -533,62 +529,62 @@ public class ZombiesCreation : MonoBehaviour
                             {
                                 case "zombileLady":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z5") as Texture2D);
                                     break;
                                 case "zombileGreen1":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z1_1") as Texture2D);
                                     break;
                                 case "Zombies2":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z1_1") as Texture2D);
                                     break;
                                 case "zombies4":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z4_1") as Texture2D);
                                     break;
                                 case "Zombies5":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z3_1") as Texture2D);
                                     break;
                                 case "Zombies3":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z6_1") as Texture2D);
                                     break;
                                 case "Zombies7":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z7") as Texture2D);
                                     break;
                                 case "Zombies8":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z8") as Texture2D);
                                     break;
                                 case "Zombies9":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z9") as Texture2D);
                                     break;
                                 case "Zombies10":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z10") as Texture2D);
                                     break;
                                 case "Zombies11":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z11") as Texture2D);
                                     break;
                                 case "Zombies12":
                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z12") as Texture2D);
                                     break;
                             }
@@ -635,13 +631,13 @@ public class ZombiesCreation : MonoBehaviour
                                                 {
                                                     Score = Score + 1;
                                                 }
-                                                GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                                Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                                 // arrLength counts down here, so each pass works on
                                                 // the last lady not yet handled.
                                                 for (int i1 = 1; i1 > 0; i1--)
                                                 {
                                                     splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                                    splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z3_1") as Texture2D);
                                                     if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                                     {
@@ -662,7 +658,7 @@ public class ZombiesCreation : MonoBehaviour
                                                     {
                                                         splsh = Instantiate(Intestine_Obj, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                                     }
-                                                    splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                                    splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                                     (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                                     for (int ger = 1; ger <= 2; ger++)
                                                     {
@@ -688,11 +684,11 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z1_1") as Texture2D);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z1") as Texture2D;
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
@@ -733,11 +729,11 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z1_1") as Texture2D);
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z1") as Texture2D;
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
@@ -781,11 +777,11 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z4_1") as Texture2D);
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z4") as Texture2D;
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
@@ -825,9 +821,9 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z3_1") as Texture2D);
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
@@ -848,7 +844,7 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 splsh = Instantiate(Intestine_Obj, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                             }
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Particle_Z5") as Texture2D;
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
@@ -869,11 +865,11 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z6_1") as Texture2D);
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Particle_Z6") as Texture2D;
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
@@ -916,11 +912,11 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z6_1") as Texture2D);
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Particle_Z7") as Texture2D;
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
@@ -962,9 +958,9 @@ public class ZombiesCreation : MonoBehaviour
 
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z8") as Texture2D);
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
@@ -985,7 +981,7 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 splsh = Instantiate(Intestine_Obj, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                             }
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Particle_Z8") as Texture2D;
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
@@ -1007,11 +1003,11 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z9") as Texture2D);
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Particle_Z9") as Texture2D;
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
@@ -1052,11 +1048,11 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z10") as Texture2D);
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Particle_Z10") as Texture2D;
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
@@ -1099,11 +1095,11 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z11") as Texture2D);
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Particle_Z11") as Texture2D;
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
@@ -1145,11 +1141,11 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 Score = Score + 1;
                                             }
-                                            GameObject obj = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                            Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z6_1") as Texture2D);
-                                            splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Particle_Z12") as Texture2D;
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
@@ -1235,7 +1231,7 @@ public class ZombiesCreation : MonoBehaviour
                                     // pack shows no penalty text.
                                     if (bombPacks < 1)
                                     {
-                                        GameObject obj = Instantiate(Resources.Load("zombiesObjects/text") as GameObject, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        Instantiate(Resources.Load("zombiesObjects/text"), col.gameObject.transform.position, Quaternion.Euler(0, 0, 0));
                                     }
                                     UnityEngine.Object.Destroy(col.gameObject);
                                     break;
@@ -1249,7 +1245,7 @@ public class ZombiesCreation : MonoBehaviour
                                     Destroy(col.gameObject);
                                     GameObject.Find("GameManger").GetComponent<AudioSource>().clip = null;
                                     GameObject.Find("GameManger").GetComponent<AudioSource>().clip = (Resources.Load("Zombie sounds/slomotion") as AudioClip);
-                                    GameObject.Find("GameManger").GetComponent<AudioSource>().audio.Play();
+                                    GameObject.Find("GameManger").GetComponent<AudioSource>().Play();
                                     InvokeRepeating("slowMotionFun", 0.1f, 1);
                                     break;
                                 case "zombileGreen1":
@@ -1262,13 +1258,13 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 1], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z2_1") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                         {
@@ -1290,7 +1286,7 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z2") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -1305,13 +1301,13 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 5], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
 
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z4_1") as Texture2D);
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
@@ -1333,7 +1329,7 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z4") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -1348,14 +1344,14 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         PlayerPrefs.SetInt("updateScore", Score);
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger - 1], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
 
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z3_1") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                         {
@@ -1379,7 +1375,7 @@ public class ZombiesCreation : MonoBehaviour
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -1394,7 +1390,7 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         // Untagging at once keeps a potion sweep in the same frame
                                         // from finding and scoring this zombie again.
                                         col.tag = "Untagged";
@@ -1408,7 +1404,7 @@ public class ZombiesCreation : MonoBehaviour
                                             game2 = Instantiate(zombies_slices[ger + 3], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z1_1") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
@@ -1430,7 +1426,7 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z1") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -1445,7 +1441,7 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         col.tag = "Untagged";
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                                         PlayerPrefs.SetFloat("X_rotation2", col.transform.rotation.x);
@@ -1456,7 +1452,7 @@ public class ZombiesCreation : MonoBehaviour
                                             game2 = Instantiate(zombies_slices[ger + 9], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
 
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z6_1") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
@@ -1478,7 +1474,7 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z6") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -1494,14 +1490,14 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         col.tag = "Untagged";
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 7], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z3_1") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
@@ -1524,7 +1520,7 @@ public class ZombiesCreation : MonoBehaviour
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -1539,14 +1535,14 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         col.tag = "Untagged";
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 11], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z6_1") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
@@ -1571,7 +1567,7 @@ public class ZombiesCreation : MonoBehaviour
                                         }
 
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z6") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -1587,14 +1583,14 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         col.tag = "Untagged";
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 13], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
 
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z8") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
@@ -1617,7 +1613,7 @@ public class ZombiesCreation : MonoBehaviour
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                                         UnityEngine.Object.Destroy(col.gameObject);
@@ -1634,14 +1630,14 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         col.tag = "Untagged";
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 15], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z9") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
@@ -1664,7 +1660,7 @@ public class ZombiesCreation : MonoBehaviour
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -1680,14 +1676,14 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         col.tag = "Untagged";
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 17], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
 
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z10") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
@@ -1710,7 +1706,7 @@ public class ZombiesCreation : MonoBehaviour
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -1725,14 +1721,14 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         col.tag = "Untagged";
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 19], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
 
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z11") as Texture2D);
                                         splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
@@ -1755,7 +1751,7 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/New Splash/Particle_Z1") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -1770,14 +1766,14 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             Score = Score + 1;
                                         }
-                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
+                                        spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         col.tag = "Untagged";
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 21], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, (float)UnityEngine.Random.Range(0, 360))) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z12") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
@@ -1799,7 +1795,7 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate((Resources.Load("Splash/Blood_particle") as GameObject), col.gameObject.transform.position, Quaternion.Euler((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(45, 90), 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
@@ -2182,7 +2178,7 @@ public class ZombiesCreation : MonoBehaviour
                 {
                     // The clock's x is drawn from its own range rather than from objPos, so it can
                     // appear near the centre.
-                    Obj = Instantiate(Resources.Load("Clock1") as GameObject, new Vector3(UnityEngine.Random.Range(-2.5f, 5.5f), -6f, 0), Quaternion.Euler(270, 0, 0)) as GameObject;
+                    Obj = Instantiate(Resources.Load("Clock1"), new Vector3(UnityEngine.Random.Range(-2.5f, 5.5f), -6f, 0), Quaternion.Euler(270, 0, 0)) as GameObject;
                     if (PlayerPrefs.GetInt("clock_popup") == 0)// if clock popup not shown then call this condition
                     {
                         PlayerPrefs.SetInt("clock_popup", 1);
@@ -2382,7 +2378,7 @@ public class ZombiesCreation : MonoBehaviour
     {
         // The blade is parked far off screen at start so that it cannot touch anything before
         // play.
-        bladeObject = bladeObject = GameObject.Find("GameObject");
+        bladeObject = GameObject.Find("GameObject");
         bladeObject.transform.position = new Vector3(0, 1000, 0);
     }
     void Update()
@@ -2572,8 +2568,8 @@ public class ZombiesCreation : MonoBehaviour
                 {
                     GameObject.Find("GameManger").GetComponent<AudioSource>().clip = (Resources.Load("Zombie sounds/Paranoia (Theme)") as AudioClip);
                 }
-                GameObject.Find("GameManger").GetComponent<AudioSource>().audio.Play();
-                GameObject.Find("GameManger").GetComponent<AudioSource>().audio.loop = true;
+                GameObject.Find("GameManger").GetComponent<AudioSource>().Play();
+                GameObject.Find("GameManger").GetComponent<AudioSource>().loop = true;
                 timeToslow = 1.0f;
                 // Any earlier "soundLoad" object is removed first, so only one is alive after the
                 // new one is created.
@@ -2582,7 +2578,7 @@ public class ZombiesCreation : MonoBehaviour
                     Destroy(GameObject.FindWithTag("soundLoad"));
                 }
 
-                GameObject soundLoadObj = Instantiate(Resources.Load("sound_load"), new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+                Instantiate(Resources.Load("sound_load"), new Vector3(0, 0, 0), Quaternion.identity);
             }
             else
             {
