@@ -225,7 +225,7 @@ void FadeBool(){
 		// Fade from 1 to 0
 		if(gameObject.tag == "Zombies12" ||gameObject.tag == "Zombies11" || gameObject.tag =="Zombies10" || gameObject.tag == "Zombies9"  || gameObject.tag == "Zombies8"  || gameObject.tag == "Zombies7"   || gameObject.tag == "Zombies5"   ||  gameObject.tag == "Zombies3"
                 || gameObject.tag == "zombies4" || gameObject.tag == "Zombies2" || gameObject.tag == "zombileLady" || gameObject.tag == "zombileGreen1")
-		Instantiate (Resources.Load("classicSound"), new Vector3(0,0,0) , Quaternion.identity);
+		Instantiate (Resources.Load("classicSound"), Vector3.zero , Quaternion.identity);
 	
 		for (float t = 0; t < duration; t += Time.deltaTime) {
 			float a = Mathf.Lerp(1.0f, 0.01f, t / duration);

@@ -105,7 +105,7 @@ public class ZombiesCreation : MonoBehaviour
                 // The blade's movement script is turned off so that slices cannot land while the
                 // popup is up.
                 bladeObject.GetComponent<ObjectMove>().enabled = false;
-                Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
+                Instantiate(Resources.Load("bombPopupObj"), Vector3.zero, Quaternion.identity);
                 PlayerPrefs.SetInt("bomb_popup_arcade", 2);
                 Time.timeScale = 0.0f;
             }
@@ -115,7 +115,7 @@ public class ZombiesCreation : MonoBehaviour
             if (PlayerPrefs.GetInt("bomb_popup") < 2)
             {
                 bladeObject.GetComponent<ObjectMove>().enabled = false;
-                Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
+                Instantiate(Resources.Load("bombPopupObj"), Vector3.zero, Quaternion.identity);
                 PlayerPrefs.SetInt("bomb_popup", 2);
                 Time.timeScale = 0.0f;
             }
@@ -127,7 +127,7 @@ public class ZombiesCreation : MonoBehaviour
         if (PlayerPrefs.GetInt("clock_popup") < 2)
         {
             bladeObject.GetComponent<ObjectMove>().enabled = false;
-            Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
+            Instantiate(Resources.Load("bombPopupObj"), Vector3.zero, Quaternion.identity);
             PlayerPrefs.SetInt("clock_popup", 2);
             Time.timeScale = 0.0f;
         }
@@ -138,7 +138,7 @@ public class ZombiesCreation : MonoBehaviour
         if (PlayerPrefs.GetInt("potion_popup") < 2)
         {
             bladeObject.GetComponent<ObjectMove>().enabled = false;
-            Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
+            Instantiate(Resources.Load("bombPopupObj"), Vector3.zero, Quaternion.identity);
             PlayerPrefs.SetInt("potion_popup", 2);
 
             Time.timeScale = 0.0f;
@@ -154,7 +154,7 @@ public class ZombiesCreation : MonoBehaviour
             if (PlayerPrefs.GetInt("spider_popup") < 2)
             {
                 bladeObject.GetComponent<ObjectMove>().enabled = false;
-                Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
+                Instantiate(Resources.Load("bombPopupObj"), Vector3.zero, Quaternion.identity);
                 PlayerPrefs.SetInt("spider_popup", 2);
                 Time.timeScale = 0.0f;
             }
@@ -165,7 +165,7 @@ public class ZombiesCreation : MonoBehaviour
             if (PlayerPrefs.GetInt("spider_popup_Arcade") < 2)
             {
                 bladeObject.GetComponent<ObjectMove>().enabled = false;
-                Instantiate(Resources.Load("bombPopupObj"), new Vector3(0, 0, 0), Quaternion.identity);
+                Instantiate(Resources.Load("bombPopupObj"), Vector3.zero, Quaternion.identity);
                 PlayerPrefs.SetInt("spider_popup_Arcade", 2);
                 Time.timeScale = 0.0f;
             }
@@ -312,7 +312,7 @@ public class ZombiesCreation : MonoBehaviour
                                     if (GameObject.FindGameObjectWithTag("Comb") == null)
                                     {
 
-                                        splsh = Instantiate(comb_obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = Instantiate(comb_obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         splsh.renderer.material.mainTexture = Resources.Load("3x") as Texture2D;
                                         megaPack = 0;
                                     }
@@ -325,7 +325,7 @@ public class ZombiesCreation : MonoBehaviour
                             {
                                 if (megaPack > 3)
                                 {
-                                    splsh = Instantiate(comb_obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = Instantiate(comb_obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                     splsh.renderer.material.mainTexture = Resources.Load("4x") as Texture2D;
                                     megaPack = 0;
                                 }
@@ -350,7 +350,7 @@ public class ZombiesCreation : MonoBehaviour
                                     {
                                         // Left-swipe badges are placed at z = -5 and right-swipe
                                         // ones at the hit's own z.
-                                        splsh = Instantiate(comb_obj, new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y, -5), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = Instantiate(comb_obj, new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y, -5), Quaternion.identity) as GameObject;
                                         splsh.renderer.material.mainTexture = Resources.Load("3x") as Texture2D;
                                         megaPack1 = 0;
                                     }
@@ -363,7 +363,7 @@ public class ZombiesCreation : MonoBehaviour
                             {
                                 if (megaPack1 > 3)
                                 {
-                                    splsh = Instantiate(comb_obj, new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y, -5), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = Instantiate(comb_obj, new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y, -5), Quaternion.identity) as GameObject;
                                     splsh.renderer.material.mainTexture = Resources.Load("4x") as Texture2D;
                                     megaPack1 = 0;
                                 }
@@ -380,7 +380,7 @@ public class ZombiesCreation : MonoBehaviour
                 if (col.gameObject.tag == "multplyer2X")
                 {
 
-                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                     // The splash goes at z = -5 with a random roll so that it draws in front and
                     // no two look alike.
                     splsh = UnityEngine.Object.Instantiate(splashRedObj, new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y, -5f), Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
@@ -452,7 +452,7 @@ public class ZombiesCreation : MonoBehaviour
                                     // Untagging keeps later tag searches from finding a zombie
                                     // that is already fading out.
                                     arrGameObj[j].tag = "Untagged";
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     // Removing the collider stops the fading body from being
                                     // sliced again.
                                     UnityEngine.Object.Destroy(arrGameObj[j].transform.GetComponent<CapsuleCollider>());
@@ -479,7 +479,7 @@ public class ZombiesCreation : MonoBehaviour
                                     arrGameObj1[j].gameObject.SendMessage("FadeBool");
                                     arrGameObj1[j].SendMessage("FadeIn");
                                     arrGameObj1[j].tag = "Untagged";
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     UnityEngine.Object.Destroy(arrGameObj1[j].transform.GetComponent<CapsuleCollider>());
                                 }
                             }
@@ -502,7 +502,7 @@ public class ZombiesCreation : MonoBehaviour
                                     arrGameObj2[j].gameObject.SendMessage("FadeBool");
                                     arrGameObj2[j].SendMessage("FadeIn");
                                     arrGameObj2[j].tag = "Untagged";
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     UnityEngine.Object.Destroy(arrGameObj2[j].transform.GetComponent<CapsuleCollider>());
                                 }
                             }
@@ -528,62 +528,62 @@ public class ZombiesCreation : MonoBehaviour
                             switch (col.gameObject.tag)
                             {
                                 case "zombileLady":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z5") as Texture2D);
                                     break;
                                 case "zombileGreen1":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z1_1") as Texture2D);
                                     break;
                                 case "Zombies2":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z1_1") as Texture2D);
                                     break;
                                 case "zombies4":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z4_1") as Texture2D);
                                     break;
                                 case "Zombies5":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z3_1") as Texture2D);
                                     break;
                                 case "Zombies3":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z6_1") as Texture2D);
                                     break;
                                 case "Zombies7":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z7") as Texture2D);
                                     break;
                                 case "Zombies8":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z8") as Texture2D);
                                     break;
                                 case "Zombies9":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z9") as Texture2D);
                                     break;
                                 case "Zombies10":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z10") as Texture2D);
                                     break;
                                 case "Zombies11":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z11") as Texture2D);
                                     break;
                                 case "Zombies12":
-                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z12") as Texture2D);
                                     break;
@@ -636,27 +636,27 @@ public class ZombiesCreation : MonoBehaviour
                                                 // the last lady not yet handled.
                                                 for (int i1 = 1; i1 > 0; i1--)
                                                 {
-                                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                                     splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                                     splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z3_1") as Texture2D);
                                                     if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                                     {
                                                         if (ObjectMove.swipe == "Right")
                                                         {
-                                                            splsh = Instantiate(bloodSpotsprite, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                            splsh = Instantiate(bloodSpotsprite, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                         }
                                                         else
                                                         {
-                                                            splsh = Instantiate(bloodSpotsprite1, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                            splsh = Instantiate(bloodSpotsprite1, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                         }
                                                     }
                                                     if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                                     {
-                                                        splsh = Instantiate(boneParticle, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                        splsh = Instantiate(boneParticle, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                     }
                                                     if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                                     {
-                                                        splsh = Instantiate(Intestine_Obj, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                        splsh = Instantiate(Intestine_Obj, arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                     }
                                                     splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj[arrLength - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                                     (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
@@ -687,27 +687,27 @@ public class ZombiesCreation : MonoBehaviour
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z1_1") as Texture2D);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z1") as Texture2D;
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj1[arrLength1 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
@@ -730,7 +730,7 @@ public class ZombiesCreation : MonoBehaviour
                                                 Score = Score + 1;
                                             }
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z1_1") as Texture2D);
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
@@ -747,20 +747,20 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj2[arrLength2 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             arrLength2--;
 
@@ -778,7 +778,7 @@ public class ZombiesCreation : MonoBehaviour
                                                 Score = Score + 1;
                                             }
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z4_1") as Texture2D);
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
@@ -787,20 +787,20 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj3[arrLength3 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
@@ -822,27 +822,27 @@ public class ZombiesCreation : MonoBehaviour
                                                 Score = Score + 1;
                                             }
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z3_1") as Texture2D);
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj4[arrLength4 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Particle_Z5") as Texture2D;
@@ -866,7 +866,7 @@ public class ZombiesCreation : MonoBehaviour
                                                 Score = Score + 1;
                                             }
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z6_1") as Texture2D);
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
@@ -875,20 +875,20 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj5[arrLength5 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
@@ -913,7 +913,7 @@ public class ZombiesCreation : MonoBehaviour
                                                 Score = Score + 1;
                                             }
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z6_1") as Texture2D);
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
@@ -922,20 +922,20 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj6[arrLength6 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
@@ -959,27 +959,27 @@ public class ZombiesCreation : MonoBehaviour
                                                 Score = Score + 1;
                                             }
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z8") as Texture2D);
                                             if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj7[arrLength7 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                             (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Particle_Z8") as Texture2D;
@@ -1004,7 +1004,7 @@ public class ZombiesCreation : MonoBehaviour
                                                 Score = Score + 1;
                                             }
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z9") as Texture2D);
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
@@ -1013,20 +1013,20 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj8[arrLength8 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
@@ -1049,7 +1049,7 @@ public class ZombiesCreation : MonoBehaviour
                                                 Score = Score + 1;
                                             }
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z10") as Texture2D);
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
@@ -1058,20 +1058,20 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj9[arrLength9 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
@@ -1096,7 +1096,7 @@ public class ZombiesCreation : MonoBehaviour
                                                 Score = Score + 1;
                                             }
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z11") as Texture2D);
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
@@ -1105,20 +1105,20 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj11[arrLength10 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
 
                                             for (int ger = 1; ger <= 2; ger++)
@@ -1142,7 +1142,7 @@ public class ZombiesCreation : MonoBehaviour
                                                 Score = Score + 1;
                                             }
                                             Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity);
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                             splsh = UnityEngine.Object.Instantiate(splashRedObj, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                             splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z6_1") as Texture2D);
                                             splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
@@ -1151,20 +1151,20 @@ public class ZombiesCreation : MonoBehaviour
                                             {
                                                 if (ObjectMove.swipe == "Right")
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                                 else
                                                 {
-                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                    splsh = Instantiate(bloodSpotsprite1, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                                 }
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                             {
-                                                splsh = Instantiate(boneParticle, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(boneParticle, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                             {
-                                                splsh = Instantiate(Intestine_Obj, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(Intestine_Obj, arrGameObj12[arrLength11 - 1].gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             for (int ger = 1; ger <= 2; ger++)
                                             {
@@ -1231,7 +1231,7 @@ public class ZombiesCreation : MonoBehaviour
                                     // pack shows no penalty text.
                                     if (bombPacks < 1)
                                     {
-                                        Instantiate(Resources.Load("zombiesObjects/text"), col.gameObject.transform.position, Quaternion.Euler(0, 0, 0));
+                                        Instantiate(Resources.Load("zombiesObjects/text"), col.gameObject.transform.position, Quaternion.identity);
                                     }
                                     UnityEngine.Object.Destroy(col.gameObject);
                                     break;
@@ -1263,28 +1263,28 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 1], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z2_1") as Texture2D);
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
                                                 Debug.Log("\t" + col.gameObject.name);
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z2") as Texture2D;
@@ -1309,25 +1309,25 @@ public class ZombiesCreation : MonoBehaviour
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/Z4_1") as Texture2D);
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z4") as Texture2D;
@@ -1357,24 +1357,24 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
                                                 Debug.Log("\t" + col.gameObject.name);
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
 
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
@@ -1402,7 +1402,7 @@ public class ZombiesCreation : MonoBehaviour
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 3], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
@@ -1411,20 +1411,20 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z1") as Texture2D;
@@ -1443,7 +1443,7 @@ public class ZombiesCreation : MonoBehaviour
                                         }
                                         spot_1 = Instantiate(Resources.Load("bloodSpatterObj"), new Vector3(col.gameObject.transform.position.x, col.transform.position.y, -2), Quaternion.identity) as GameObject;
                                         col.tag = "Untagged";
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         PlayerPrefs.SetFloat("X_rotation2", col.transform.rotation.x);
                                         PlayerPrefs.SetFloat("Y_rotation2", 180);
                                         PlayerPrefs.SetFloat("Z_rotation2", col.transform.rotation.y);
@@ -1459,20 +1459,20 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z6") as Texture2D;
@@ -1495,7 +1495,7 @@ public class ZombiesCreation : MonoBehaviour
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 7], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
@@ -1504,22 +1504,22 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
@@ -1540,7 +1540,7 @@ public class ZombiesCreation : MonoBehaviour
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 11], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
@@ -1549,24 +1549,24 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
 
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
 
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z6") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
@@ -1597,25 +1597,25 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         UnityEngine.Object.Destroy(col.gameObject);
                                     }
                                     break;
@@ -1635,7 +1635,7 @@ public class ZombiesCreation : MonoBehaviour
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 15], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
@@ -1644,22 +1644,22 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
@@ -1690,22 +1690,22 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
                                         UnityEngine.Object.Destroy(col.gameObject);
@@ -1731,25 +1731,25 @@ public class ZombiesCreation : MonoBehaviour
                                         splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
                                         splsh.renderer.material.mainTexture = (Resources.Load("Splash/New Splash/Splash_Z11") as Texture2D);
-                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                        splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         if (PlayerPrefs.GetInt("BloodAndGore_1") == 1)
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/New Splash/Particle_Z1") as Texture2D;
@@ -1771,7 +1771,7 @@ public class ZombiesCreation : MonoBehaviour
                                         for (int ger = 1; ger <= 2; ger++)
                                         {
                                             game2 = Instantiate(zombies_slices[ger + 21], col.gameObject.transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
-                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = UnityEngine.Object.Instantiate(splashAudio_Obj, Vector3.zero, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(splashRedObj, col.gameObject.transform.position, Quaternion.Euler(0, 0, UnityEngine.Random.Range(0, 360))) as GameObject;
                                         splashVector3 = col.gameObject.transform.position;
@@ -1780,20 +1780,20 @@ public class ZombiesCreation : MonoBehaviour
                                         {
                                             if (ObjectMove.swipe == "Right")
                                             {
-                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                             else
                                             {
-                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                                splsh = Instantiate(bloodSpotsprite1, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                             }
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_2") == 1)
                                         {
-                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(boneParticle, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         if (PlayerPrefs.GetInt("BloodAndGore_3") == 1)
                                         {
-                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                                            splsh = Instantiate(Intestine_Obj, col.gameObject.transform.position, Quaternion.identity) as GameObject;
                                         }
                                         splsh = UnityEngine.Object.Instantiate(Resources.Load("Splash/Blood_particle"), col.gameObject.transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(45, 90), 0)) as GameObject;
                                         (splsh.GetComponent<ParticleRenderer>()).materials[0].mainTexture = Resources.Load("Splash/Z3") as Texture2D;
@@ -2578,7 +2578,7 @@ public class ZombiesCreation : MonoBehaviour
                     Destroy(GameObject.FindWithTag("soundLoad"));
                 }
 
-                Instantiate(Resources.Load("sound_load"), new Vector3(0, 0, 0), Quaternion.identity);
+                Instantiate(Resources.Load("sound_load"), Vector3.zero, Quaternion.identity);
             }
             else
             {
