@@ -3,7 +3,7 @@ using UnityEngine;
 public class GUIScript_dumm : MonoBehaviour {
 	
 	public string[] strArray;
-	int g=33,gg;
+	int entryCount=33;
 	public int btn_count = 1;
 	public int tens;
 	public int ones;
@@ -13,18 +13,18 @@ public class GUIScript_dumm : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		// Random.Range with ints excludes the max, so g is 25 to 104 entries.
-		g = Random.Range(25,105);
-		strArray = new string[g];
-		for (int i=0;i<g;i++) {
-			// Entries hold the text "1" to "g", so index k shows k+1.
+		// Random.Range with ints excludes the max, so there are 25 to 104 entries.
+		entryCount = Random.Range(25,105);
+		strArray = new string[entryCount];
+		for (int i=0;i<entryCount;i++) {
+			// Entries hold the text "1" to entryCount, so index k shows k+1.
 			strArray[i] = string.Empty + (i+1);
 		}
 		
 		btn_count = 0;
-		// Example: g=47 gives tens=4 full pages and ones=7 left for the last page.
-		tens = g / 10;
-		ones = g % 10;
+		// Example: entryCount=47 gives tens=4 full pages and ones=7 left for the last page.
+		tens = entryCount / 10;
+		ones = entryCount % 10;
 	}
 	
 	void OnGUI () {
@@ -43,10 +43,10 @@ public class GUIScript_dumm : MonoBehaviour {
 						if (btn_count > 0) {
 							btn_count-=1;
 						}
-						ones = g%10;
+						ones = entryCount%10;
 					} else {
 						btn_count-=1;
-						tens = g/10;
+						tens = entryCount/10;
 					}
 				}
 					
@@ -58,10 +58,10 @@ public class GUIScript_dumm : MonoBehaviour {
 						if (btn_count > 0) {
 							btn_count-=1;
 						}
-						ones = g%10;
+						ones = entryCount%10;
 					} else {
 						btn_count-=1;
-						tens = g/10;
+						tens = entryCount/10;
 					}
 				}
 			}
@@ -76,10 +76,10 @@ public class GUIScript_dumm : MonoBehaviour {
 					if (btn_count <= tens) {
 						btn_count+=1;
 					}
-					ones = g%10;
+					ones = entryCount%10;
 				} else {
 					btn_count+=1;
-					tens = g/10;
+					tens = entryCount/10;
 				}
 			}
 			
@@ -94,10 +94,10 @@ public class GUIScript_dumm : MonoBehaviour {
 						if (btn_count <= tens) {
 							btn_count+=1;
 						}
-						ones = g%10;
+						ones = entryCount%10;
 					} else {
 						btn_count+=1;
-						tens = g/10;
+						tens = entryCount/10;
 					}
 				}
 			}

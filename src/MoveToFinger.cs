@@ -8,15 +8,15 @@ public class MoveToFinger : MonoBehaviour
 
 	void OnEnable()
 	{
-		FingerGestures.OnFingerMove += OnFingerDown;
+		FingerGestures.OnFingerMove += OnFingerMove;
 	}
 
 	void OnDisable()
 	{
-		FingerGestures.OnFingerMove -= OnFingerDown;
+		FingerGestures.OnFingerMove -= OnFingerMove;
 	}
 
-	void OnFingerDown(int fingerIndex, Vector2 fingerPos)
+	void OnFingerMove(int fingerIndex, Vector2 fingerPos)
 	{
 		transform.localPosition = GetWorldPos( fingerPos );
 	}

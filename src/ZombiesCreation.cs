@@ -81,7 +81,7 @@ public class ZombiesCreation : MonoBehaviour
     public static bool PlayMode1;
     int slowValue;
 
-    private void Awake_2()
+    private void LoadComboAndSplashes()
     {
         this.comb_obj = (Resources.Load("Comb") as GameObject);
         this.splashAudio_Obj = (Resources.Load("zombiesObjects/SplashAudio") as GameObject);
@@ -1817,9 +1817,9 @@ public class ZombiesCreation : MonoBehaviour
 
     void Awake()
     {
-        // Awake_2 runs first so that the comb and splash prefabs are loaded before any trigger can
-        // fire.
-        Awake_2();
+        // LoadComboAndSplashes runs first so that the comb and splash prefabs are loaded before
+        // any trigger can fire.
+        LoadComboAndSplashes();
         bloodSpotsprite = Resources.Load("Splash/bloodGore") as GameObject;
         bloodSpotsprite1 = Resources.Load("Splash/bloodGore1") as GameObject;
         boneParticle = Resources.Load("Splash/Bone_Particle") as GameObject;
